@@ -9,7 +9,7 @@ public class AdmobInterstitial : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        
+        RequestInterstitial();
     }
 
     // Update is called once per frame

@@ -32,5 +32,14 @@ namespace Tests {
 
 			Assert.Equal ("2500", label.GetComponent<Text> ().text);
 		}
+
+		[Fact]
+		public void AdmobInterstitialLoadsItsAdOnStart () {
+			new GameObject ("Interstitial").AddComponent<AdmobInterstitial> ();
+
+			PlayerLoop.RunFrame (0.1f);
+
+			Assert.Contains ("Interstitial ad loaded: ca-app-pub-3940256099942544/1033173712", output.ToString ());
+		}
 	}
 }
