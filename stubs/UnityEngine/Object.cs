@@ -85,12 +85,9 @@ namespace UnityEngine {
 
 	public class Transform : Component {
 		internal readonly List<Transform> children = new List<Transform> ();
-		Transform parent;
 
 		public void SetParent (Transform parent) {
-			this.parent?.children.Remove (this);
-			this.parent = parent;
-			parent?.children.Add (this);
+			parent.children.Add (this);
 		}
 	}
 
