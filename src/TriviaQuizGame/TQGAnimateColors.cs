@@ -87,7 +87,7 @@ namespace TriviaQuizGame {
 			if (randomColor) {
 				// Only the shown colour is random; colorIndex is unchanged, so the animation still
 				// continues from it.
-				randomColorIndex = Mathf.FloorToInt (Random.value * colorList.Length);
+				randomColorIndex = Random.Range (0, colorList.Length);
 			}
 
 			if (GetComponent<TextMesh> ()) {

@@ -24,16 +24,12 @@ namespace UnityEngine {
 		}
 	}
 
-	public static class Mathf {
-		public static int FloorToInt (float f) {
-			return (int) Math.Floor (f);
-		}
-	}
-
 	public static class Random {
 		static readonly System.Random generator = new System.Random ();
 
-		public static float value => (float) generator.NextDouble ();
+		public static int Range (int minInclusive, int maxExclusive) {
+			return generator.Next (minInclusive, maxExclusive);
+		}
 	}
 
 	public static class Time {
