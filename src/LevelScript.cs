@@ -26,10 +26,10 @@ public class LevelScript : MonoBehaviour {
         // unlocks. The checks run from category 9 down and stop at the first one that passes, so
         // lower scores are never read once a higher one qualifies. Example: Game9 at 1900 and
         // Game1 at 0 still unlock all nine buttons.
-        int highscore = 1900;
+        int unlockScore = 1900;
 
         //CS_Game9HighScore
-        if (PlayerPrefs.GetFloat("CS_Game9HighScore", 0) >= highscore)
+        if (PlayerPrefs.GetFloat("CS_Game9HighScore", 0) >= unlockScore)
         { 
             // Passing category N unlocks buttons 2 through N+1; here N is 9, so every button
             // opens.
@@ -55,7 +55,7 @@ public class LevelScript : MonoBehaviour {
             Button10.GetComponentInChildren<Text>().text = "混合";
 
         }   //CS_Game8HighScore
-        else if (PlayerPrefs.GetFloat("CS_Game8HighScore", 0) >= highscore)
+        else if (PlayerPrefs.GetFloat("CS_Game8HighScore", 0) >= unlockScore)
         { 
             // Reached only when category 9 is below the threshold; Button10 keeps its scene state.
             Button2.interactable = true;
@@ -75,7 +75,7 @@ public class LevelScript : MonoBehaviour {
             Button8.GetComponentInChildren<Text>().text = "樂器";
             Button9.GetComponentInChildren<Text>().text = "運動項目";
         }   //CS_Game7HighScore
-        else if (PlayerPrefs.GetFloat("CS_Game7HighScore", 0) >= highscore)
+        else if (PlayerPrefs.GetFloat("CS_Game7HighScore", 0) >= unlockScore)
         { 
             // Category 7 opens buttons 2 to 8.
             Button2.interactable = true;
@@ -93,7 +93,7 @@ public class LevelScript : MonoBehaviour {
             Button7.GetComponentInChildren<Text>().text = "電器用品";
             Button8.GetComponentInChildren<Text>().text = "樂器";
         }   //CS_Game6HighScore
-        else if (PlayerPrefs.GetFloat("CS_Game6HighScore", 0) >= highscore)
+        else if (PlayerPrefs.GetFloat("CS_Game6HighScore", 0) >= unlockScore)
         { 
             // Category 6 opens buttons 2 to 7.
             Button2.interactable = true;
@@ -109,7 +109,7 @@ public class LevelScript : MonoBehaviour {
             Button6.GetComponentInChildren<Text>().text = "蔬菜";
             Button7.GetComponentInChildren<Text>().text = "電器用品";
         }   //CS_Game5HighScore
-        else if (PlayerPrefs.GetFloat("CS_Game5HighScore", 0) >= highscore)
+        else if (PlayerPrefs.GetFloat("CS_Game5HighScore", 0) >= unlockScore)
         { 
             // Category 5 opens buttons 2 to 6.
             Button2.interactable = true;
@@ -123,7 +123,7 @@ public class LevelScript : MonoBehaviour {
             Button5.GetComponentInChildren<Text>().text = "水果";
             Button6.GetComponentInChildren<Text>().text = "蔬菜";
         }   //CS_Game4HighScore
-        else if (PlayerPrefs.GetFloat("CS_Game4HighScore", 0) >= highscore)
+        else if (PlayerPrefs.GetFloat("CS_Game4HighScore", 0) >= unlockScore)
         { 
             // Category 4 opens buttons 2 to 5.
             Button2.interactable = true;
@@ -135,7 +135,7 @@ public class LevelScript : MonoBehaviour {
             Button4.GetComponentInChildren<Text>().text = "交通工具";
             Button5.GetComponentInChildren<Text>().text = "水果";
         }   //CS_Game3HighScore
-        else if (PlayerPrefs.GetFloat("CS_Game3HighScore", 0) >= highscore)
+        else if (PlayerPrefs.GetFloat("CS_Game3HighScore", 0) >= unlockScore)
         {
             // Category 3 opens buttons 2 to 4.
             Button2.interactable = true;
@@ -145,7 +145,7 @@ public class LevelScript : MonoBehaviour {
             Button3.GetComponentInChildren<Text>().text = "工具";
             Button4.GetComponentInChildren<Text>().text = "交通工具";
         }   //CS_Game2HighScore
-        else if (PlayerPrefs.GetFloat("CS_Game2HighScore", 0) >= highscore)
+        else if (PlayerPrefs.GetFloat("CS_Game2HighScore", 0) >= unlockScore)
         { 
             // Category 2 opens buttons 2 and 3.
             Button2.interactable = true;
@@ -153,7 +153,7 @@ public class LevelScript : MonoBehaviour {
             Button2.GetComponentInChildren<Text>().text = "動物";
             Button3.GetComponentInChildren<Text>().text = "工具";
         }   //CS_Game1HighScore
-        else if (PlayerPrefs.GetFloat("CS_Game1HighScore", 0) >= highscore)
+        else if (PlayerPrefs.GetFloat("CS_Game1HighScore", 0) >= unlockScore)
         { 
             // Category 1 opens only Button2. If no key reaches the threshold, including unsaved
             // keys read as 0, no button changes.
